@@ -126,7 +126,7 @@ public class DailyPanel : UIBoxBase, IOnGetRewardFinish
 						}
 						// The claim is saved before the reward panel opens.
 						DataCenter.Instance.PlayerData.SaveConfigData();
-						GetPropContextInfo p = new GetPropContextInfo(reward, "Image/DailyPanel/", "TitleTodayAward", null, null);
+						GetPropContextInfo p = new GetPropContextInfo(reward, "Image/DailyPanel/", "TitleTodayAward", this, null);
 						GetPropPanel uipage = GameStateManager.Instance.pCurrentGS.CreateAndGetUIPage<GetPropPanel>(p, null);
 						if (null != uipage)
 						{

@@ -137,6 +137,7 @@ public class EXGuidePanel : UIBoxBase
 		}
 		else if (go.name == this.FakeNextLvBtn.name)
 		{
+			EXGuideManager.Instance.SetAllFinish();
 			// Hide also clears the step sections through OnHide before the state change.
 			this.Hide();
 			if (SingletonNoMono<SystemCaller>.Instance.PublishMentGame() == 1)

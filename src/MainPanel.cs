@@ -156,6 +156,7 @@ public class MainPanel : UIBoxBase
     }
     protected override void OnShow()
     {
+        ShowDailyPanel(0f);
     }
 
     /// <summary>

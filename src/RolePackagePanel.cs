@@ -222,6 +222,8 @@ public class RolePackagePanel : UIBoxBase, IPurchase
 
     public void onPurchaseSuccessed(int type)
     {
+        RolePackageSendCoods();
+        Hide();
     }
 
     /// <summary>

@@ -1,0 +1,4 @@
+public class ActivityOnlineCtl : MonoSingleton<ActivityOnlineCtl>
+{
+    public int Random_PackageID = 209;
+}

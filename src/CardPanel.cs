@@ -1,0 +1,9 @@
+public class CardPanel : UIBoxBase
+{
+    private IOnGetRewardFinish mListener;
+
+    public void ClearListener()
+    {
+        mListener = null;
+    }
+}

@@ -1,0 +1,6 @@
+namespace EnumDataDef
+{
+    public enum AudioType { Sound, BgMusic }
+
+    public enum TipType { EndlessMode, UnAwake, DailyHad }
+}

@@ -1,0 +1,4 @@
+public class GameGlobalData : SingletonNoMono<GameGlobalData>
+{
+    public int endlessModelUnlock = 6;
+}

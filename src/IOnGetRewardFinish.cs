@@ -1,0 +1,4 @@
+public interface IOnGetRewardFinish
+{
+    void onFinish();
+}
