@@ -4,7 +4,7 @@ using Xunit;
 
 public class TutorialTests : GameTest
 {
-    private static void EnterTutorial()
+    internal static void EnterTutorial()
     {
         Launch();
         Player.Advance(1.3f);
