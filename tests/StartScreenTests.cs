@@ -25,6 +25,15 @@ public class StartScreenTests : GameTest
     }
 
     [Fact]
+    public void TheStartFillsTheSpriteCache()
+    {
+        Launch();
+        Assert.Equal("Image/TaskPanel/52001", SpriteSomeThing.Instance.AchieveImg52001.name);
+        Assert.Equal("Image/TaskPanel/10042", SpriteSomeThing.Instance.ObtainImg10042.name);
+        Assert.Equal("Image/TaskPanel/BtnHadGet", SpriteSomeThing.Instance.BtnHadGetImg.name);
+    }
+
+    [Fact]
     public void WithAStartPanelTimeTheButtonStaysLockedAndTheScreenMovesOnByItself()
     {
         AndroidJavaObject.Switches["StartPanelTime"] = 3;
