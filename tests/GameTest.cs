@@ -14,7 +14,6 @@ public abstract class GameTest : IDisposable
     protected GameTest()
     {
         Console.SetOut(Output);
-        Player.Reset();
         AndroidJavaObject.Reset();
         DataCenter.Instance.PlayerData = new PlayerData();
     }

@@ -104,9 +104,9 @@ namespace UnityEngine
             string shown = "";
             foreach (Component c in t.gameObject.mComponents)
             {
-                Image image = c as Image;
-                if (image != null && (image.overrideSprite ?? image.sprite) != null)
-                    shown = "  [" + (image.overrideSprite ?? image.sprite).name + "]";
+                Sprite sprite = c is Image ? ((Image)c).overrideSprite ?? ((Image)c).sprite : null;
+                if (sprite != null)
+                    shown = "  [" + sprite.name + "]";
                 else if (c is Text)
                     shown = "  \"" + ((Text)c).text + "\"";
             }
