@@ -18,9 +18,9 @@ public class DailyPanel : UIBoxBase, IOnGetRewardFinish
 		base.OnCreate();
 		// Close and BtnClick both go to ButtonClick, which picks the action by GameObject name, so
 		// renaming either object in the prefab breaks it.
-		base.GetElement<UIButton>("Content/Close").OnBindEventClick(new UIButton.VoidDelegate(this.ButtonClick));
+		base.GetElement<UIButton>("Content/Close").OnBindEventClick(this.ButtonClick);
 		this.BtnClick = base.GetElement<UIButtonDot2>("Content/BtnClick");
-		this.BtnClick.OnBindEventClick(new UIButton.VoidDelegate(this.ButtonClick));
+		this.BtnClick.OnBindEventClick(this.ButtonClick);
 		this.DailyList.Add(base.GetElement<UIImageBoxDot>("Content/Weekdays/DailyItem1"));
 		this.DailyList.Add(base.GetElement<UIImageBoxDot>("Content/Weekdays/DailyItem2"));
 		this.DailyList.Add(base.GetElement<UIImageBoxDot>("Content/Weekdays/DailyItem3"));
@@ -72,13 +72,10 @@ public class DailyPanel : UIBoxBase, IOnGetRewardFinish
 		for (int i = 0; i < 7; i++)
 		{
 			Dictionary<int, int> reward = ConfigDataT<SDaysData>.dataMap[i + 1].reward;
-			using (Dictionary<int, int>.Enumerator enumerator = reward.GetEnumerator())
+			foreach (KeyValuePair<int, int> keyValuePair in reward)
 			{
-				if (enumerator.MoveNext())
-				{
-					KeyValuePair<int, int> keyValuePair = enumerator.Current;
-					this.DailyList[i].InitInfo(keyValuePair.Value, "Image/DailyPanel/" + keyValuePair.Key.ToString(), DataCenter.Instance.PlayerData.DailyStateCheck(i), i, ConfigDataT<SDaysData>.dataMap[i + 1].tips, true);
-				}
+				this.DailyList[i].InitInfo(keyValuePair.Value, "Image/DailyPanel/" + keyValuePair.Key.ToString(), DataCenter.Instance.PlayerData.DailyStateCheck(i), i, ConfigDataT<SDaysData>.dataMap[i + 1].tips, true);
+				break;
 			}
 		}
 	}
@@ -105,13 +102,13 @@ public class DailyPanel : UIBoxBase, IOnGetRewardFinish
 			{
 				// Claims the first unclaimed item in list order. The break keeps it to one day per
 				// tap.
-				foreach (UIImageBoxDot uiimageBoxDot in this.DailyList)
+				foreach (UIImageBoxDot dailyItem in this.DailyList)
 				{
-					if (!uiimageBoxDot.AlreadyGetFlag && !DataCenter.Instance.PlayerData.DailyStateCheck(8))
+					if (!dailyItem.AlreadyGetFlag && !DataCenter.Instance.PlayerData.DailyStateCheck(8))
 					{
-						uiimageBoxDot.AlreadyGet(true);
-						Logger.Log("i.Index i=" + uiimageBoxDot.Index);
-						DataCenter.Instance.PlayerData.DailyStateAdd(uiimageBoxDot.Index);
+						dailyItem.AlreadyGet(true);
+						Logger.Log("i.Index i=" + dailyItem.Index);
+						DataCenter.Instance.PlayerData.DailyStateAdd(dailyItem.Index);
 						DataCenter.Instance.PlayerData.DailyStateAdd(8);
 						// Flag 6 was just added when the claimed day is day 7, so flag 7 follows
 						// on that same claim.
@@ -119,18 +116,18 @@ public class DailyPanel : UIBoxBase, IOnGetRewardFinish
 						{
 							DataCenter.Instance.PlayerData.DailyStateAdd(7);
 						}
-						Dictionary<int, int> reward = ConfigDataT<SDaysData>.dataMap[uiimageBoxDot.Index + 1].reward;
+						Dictionary<int, int> reward = ConfigDataT<SDaysData>.dataMap[dailyItem.Index + 1].reward;
 						foreach (KeyValuePair<int, int> keyValuePair in reward)
 						{
 							DataCenter.Instance.PlayerData.AllAdd(keyValuePair.Key, keyValuePair.Value);
 						}
 						// The claim is saved before the reward panel opens.
 						DataCenter.Instance.PlayerData.SaveConfigData();
-						GetPropContextInfo p = new GetPropContextInfo(reward, "Image/DailyPanel/", "TitleTodayAward", this, null);
-						GetPropPanel uipage = GameStateManager.Instance.pCurrentGS.CreateAndGetUIPage<GetPropPanel>(p, null);
-						if (null != uipage)
+						GetPropContextInfo contextInfo = new GetPropContextInfo(reward, "Image/DailyPanel/", "TitleTodayAward", this, null);
+						GetPropPanel getPropPanel = GameStateManager.Instance.pCurrentGS.CreateAndGetUIPage<GetPropPanel>(contextInfo, null);
+						if (null != getPropPanel)
 						{
-							uipage.Show();
+							getPropPanel.Show();
 						}
 						break;
 					}
@@ -144,20 +141,20 @@ public class DailyPanel : UIBoxBase, IOnGetRewardFinish
 	/// </summary>
 	public void onFinish()
 	{
-		CardPanel uipage = GameStateManager.Instance.pCurrentGS.GetUIPage<CardPanel>();
-		if (null != uipage)
+		CardPanel cardPanel = GameStateManager.Instance.pCurrentGS.GetUIPage<CardPanel>();
+		if (null != cardPanel)
 		{
-			uipage.ClearListener();
+			cardPanel.ClearListener();
 		}
-		GetPropPanel uipage2 = GameStateManager.Instance.pCurrentGS.GetUIPage<GetPropPanel>();
-		if (null != uipage2)
+		GetPropPanel getPropPanel = GameStateManager.Instance.pCurrentGS.GetUIPage<GetPropPanel>();
+		if (null != getPropPanel)
 		{
-			uipage2.Hide();
+			getPropPanel.Hide();
 		}
-		RushModPanel uipage3 = GameStateManager.Instance.pCurrentGS.GetUIPage<RushModPanel>();
-		if (null != uipage3)
+		RushModPanel rushModPanel = GameStateManager.Instance.pCurrentGS.GetUIPage<RushModPanel>();
+		if (null != rushModPanel)
 		{
-			uipage3.Show();
+			rushModPanel.Show();
 		}
 	}
 
