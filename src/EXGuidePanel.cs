@@ -19,13 +19,13 @@ public class EXGuidePanel : UIBoxBase
 		this.InBattleSpace = base.transform.Find("Section/InBattleSpace").gameObject;
 		this.Victory = base.transform.Find("Section/Victory").gameObject;
 		this.FakeJumpBtnOne = base.GetElement<UIButton>("Section/JumpOne/FakeJumpBtnOne");
-		this.FakeJumpBtnOne.OnBindEventClick(new UIButton.VoidDelegate(this.OnButtonClick));
+		this.FakeJumpBtnOne.OnBindEventClick(this.OnButtonClick);
 		this.FakeJumpBtnTwo = base.GetElement<UIButton>("Section/JumpTwo/FakeJumpBtnTwo");
-		this.FakeJumpBtnTwo.OnBindEventClick(new UIButton.VoidDelegate(this.OnButtonClick));
+		this.FakeJumpBtnTwo.OnBindEventClick(this.OnButtonClick);
 		this.FakeAttackBtn = base.GetElement<UIButton>("Section/Attack/FakeAttackBtn");
-		this.FakeAttackBtn.OnBindEventClick(new UIButton.VoidDelegate(this.OnButtonClick));
+		this.FakeAttackBtn.OnBindEventClick(this.OnButtonClick);
 		this.FakeNextLvBtn = base.GetElement<UIButton>("Section/Victory/FakeNextLvBtn");
-		this.FakeNextLvBtn.OnBindEventClick(new UIButton.VoidDelegate(this.OnButtonClick));
+		this.FakeNextLvBtn.OnBindEventClick(this.OnButtonClick);
 		this.MoveList = new List<GameObject>();
 		this.MoveList.Add(this.Info);
 		this.MoveList.Add(this.JumpOne);
@@ -50,17 +50,17 @@ public class EXGuidePanel : UIBoxBase
 		// A value of 1 shows the pointing hands on every step; anything else hides them all.
 		if (SingletonNoMono<SystemCaller>.Instance.FingerCtl_Function() == 1)
 		{
-			this.JumpOneFinger.gameObject.SetActive(true);
-			this.JumpTwoFinger.gameObject.SetActive(true);
-			this.AttackFinger.gameObject.SetActive(true);
-			this.VictoryFinger.gameObject.SetActive(true);
+			this.JumpOneFinger.SetActive(true);
+			this.JumpTwoFinger.SetActive(true);
+			this.AttackFinger.SetActive(true);
+			this.VictoryFinger.SetActive(true);
 		}
 		else
 		{
-			this.JumpOneFinger.gameObject.SetActive(false);
-			this.JumpTwoFinger.gameObject.SetActive(false);
-			this.AttackFinger.gameObject.SetActive(false);
-			this.VictoryFinger.gameObject.SetActive(false);
+			this.JumpOneFinger.SetActive(false);
+			this.JumpTwoFinger.SetActive(false);
+			this.AttackFinger.SetActive(false);
+			this.VictoryFinger.SetActive(false);
 		}
 		// A non-zero value picks other prompt backgrounds. For example, 2 loads
 		// "Image/VersionImage/Guide1_2" for the three prompts and "Guide2_2" for Victory.
@@ -109,11 +109,11 @@ public class EXGuidePanel : UIBoxBase
 	{
 		// Hides every step section, Victory included. Each timed step ends with this, so it also
 		// closes any other step still open.
-		foreach (GameObject gameObject in this.MoveList)
+		foreach (GameObject section in this.MoveList)
 		{
-			if (gameObject.activeInHierarchy || gameObject.activeSelf)
+			if (section.activeInHierarchy || section.activeSelf)
 			{
-				gameObject.SetActive(false);
+				section.SetActive(false);
 			}
 		}
 	}
@@ -185,7 +185,6 @@ public class EXGuidePanel : UIBoxBase
 		this.PlaySoundInGuide("yindao1");
 		yield return new WaitForSeconds(timeFinish);
 		this.SetGameObjInactive();
-		yield break;
 	}
 
 	/// <summary>
@@ -209,7 +208,6 @@ public class EXGuidePanel : UIBoxBase
 		this.PlaySoundInGuide("yindao2");
 		// Pause comes after the prompt and voice start; the matching fake button resumes play.
 		TimeManager.Instance.GamePause();
-		yield break;
 	}
 
 	private IEnumerator JumpTwoStep(float time)
@@ -218,7 +216,6 @@ public class EXGuidePanel : UIBoxBase
 		this.JumpTwo.SetActive(true);
 		this.PlaySoundInGuide("yindao3");
 		TimeManager.Instance.GamePause();
-		yield break;
 	}
 
 	private IEnumerator AttackStep(float timeBegin)
@@ -233,7 +230,6 @@ public class EXGuidePanel : UIBoxBase
 		}
 		this.PlaySoundInGuide("yindao4");
 		TimeManager.Instance.GamePause();
-		yield break;
 	}
 
 	private IEnumerator BeforeBattleSpaceStep(float timeBegin, float timeFinish)
@@ -243,7 +239,6 @@ public class EXGuidePanel : UIBoxBase
 		this.PlaySoundInGuide("yindao5");
 		yield return new WaitForSeconds(timeFinish);
 		this.SetGameObjInactive();
-		yield break;
 	}
 
 	private IEnumerator InBattleSpaceStep(float timeFirst, float timeSceond)
@@ -258,7 +253,6 @@ public class EXGuidePanel : UIBoxBase
 		{
 			gp.FinishGuideUI();
 		}
-		yield break;
 	}
 
 	/// <summary>
