@@ -135,11 +135,10 @@ public class RolePackagePanel : UIBoxBase, IPurchase
         int id = GConOB.ppInfo.ShopID;
         GConOB.TXTID.SetText(id.ToString());
 
-        int i = id;
         // 设置内容
-        GConOB.GiftBG.SetSprit(ObjectLoader.GetSpriteBySpriteHolder("Image/CommonIcon/" + ConfigDataT<ShopData>.dataMap[i].baseMapId));
-        GConOB.BGTitle.SetSprit(ObjectLoader.GetSpriteBySpriteHolder("Image/CommonIcon/" + ConfigDataT<ShopData>.dataMap[i].giftTitleId));
-        GConOB.PayInfo.SetSprit(ObjectLoader.GetSpriteBySpriteHolder("Image/ShopPanel/" + ConfigDataT<ShopData>.dataMap[i].costHintId));
+        GConOB.GiftBG.SetSprit(ObjectLoader.GetSpriteBySpriteHolder("Image/CommonIcon/" + ConfigDataT<ShopData>.dataMap[id].baseMapId));
+        GConOB.BGTitle.SetSprit(ObjectLoader.GetSpriteBySpriteHolder("Image/CommonIcon/" + ConfigDataT<ShopData>.dataMap[id].giftTitleId));
+        GConOB.PayInfo.SetSprit(ObjectLoader.GetSpriteBySpriteHolder("Image/ShopPanel/" + ConfigDataT<ShopData>.dataMap[id].costHintId));
         GConOB.InfoDetail.gameObject.SetActive(false);
         GConOB.InfoDetail_small.gameObject.SetActive(false);
         // PackageType 0 shows the large art and large button at org_pos. Any other value shows the
@@ -150,7 +149,7 @@ public class RolePackagePanel : UIBoxBase, IPurchase
             GConOB.SureBtn.GetComponent<Image>().overrideSprite = ObjectLoader.GetSpriteBySpriteHolder("Image/CommonIcon/packageNewBtn");
             GConOB.SureBtn.SetPosition(GConOB.org_pos);
             // 设置礼包样式：大（原来）
-            GConOB.InfoDetail.SetSprit(ObjectLoader.GetSpriteBySpriteHolder("Image/CommonIcon/" + ConfigDataT<ShopData>.dataMap[i].artId));
+            GConOB.InfoDetail.SetSprit(ObjectLoader.GetSpriteBySpriteHolder("Image/CommonIcon/" + ConfigDataT<ShopData>.dataMap[id].artId));
             // 显示大礼包
             GConOB.InfoDetail.gameObject.SetActive(true);
         }
@@ -160,7 +159,7 @@ public class RolePackagePanel : UIBoxBase, IPurchase
             GConOB.SureBtn.GetComponent<Image>().overrideSprite = ObjectLoader.GetSpriteBySpriteHolder("Image/CommonIcon/packageNewBtn_small");
             GConOB.SureBtn.SetPosition(GConOB.small_pos);
             // 设置礼包样式：小
-            GConOB.InfoDetail_small.SetSprit(ObjectLoader.GetSpriteBySpriteHolder("Image/CommonIcon/" + ConfigDataT<ShopData>.dataMap[i].artId + "_small"));
+            GConOB.InfoDetail_small.SetSprit(ObjectLoader.GetSpriteBySpriteHolder("Image/CommonIcon/" + ConfigDataT<ShopData>.dataMap[id].artId + "_small"));
             // 显示小礼包
             GConOB.InfoDetail_small.gameObject.SetActive(true);
         }
